@@ -1,0 +1,70 @@
+using System;
+using System.Windows.Forms;
+using System.Data;
+using System.Drawing;
+
+namespace FitnessManager
+{
+  static public class clsForms
+  {
+    static public void FillCombo(ComboBox cb, string sql)
+    {
+      mydb z = new mydb( );
+      DataTable dt = new DataTable();
+      // The query must return columns named "id" and "naziv", because ValueMember and
+      // DisplayMember bind to them.
+      dt = z.GetDataTable( sql );
+      cb.DataSource = dt;
+      cb.ValueMember = "id";
+      cb.DisplayMember = "naziv";
+    }
+    static public void FillCombo( ComboBox cb, Array n )
+    {
+        // Every element must be a string, or the cast in foreach throws.
+        foreach( string red in n )
+            cb.Items.Add( red );
+    }
+    static public void AddTextBox(Form f, int x, int y, string labela, string name)
+    {
+      TextBox txb = new TextBox();
+      Label lab = new Label();
+      lab.Name = labela;
+      lab.Text = labela;
+      // Labels always sit at x 50 and inputs at x 150; the x argument is ignored.
+      lab.Location = new Point(50, y);
+      txb.Name = name;
+      txb.Location = new Point(150, y);
+      f.Controls.Add(lab);
+      f.Controls.Add(txb);
+    }
+
+    static public void AddComboBox(Form f, int x, int y, string labela, string name)
+    {
+      // Only the dropdown is added here; labela gets no label.
+      ComboBox txb = new ComboBox();
+      txb.Name = name;
+      txb.Location = new Point(150, y);
+      f.Controls.Add(txb);
+    }
+
+  }
+  
+  /// <summary>
+  /// The list shows Name through ToString.
+  /// </summary>
+  class ComboBoxItem
+  {
+    public string Name;
+    public string Value;
+    public ComboBoxItem( string Value, string Name )
+    {
+        this.Name = Name;
+        this.Value = Value;
+    }
+    public override string ToString( )
+    {
+      return Name;
+    }
+  }
+
+}
