@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace FitnessManager
+{
+	public class frmEvidencijaRada : System.Windows.Forms.Form
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace FitnessManager
+{
+	public class frmObracunPlata : System.Windows.Forms.Form
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace FitnessManager
+{
+	public class frmPostpaid : System.Windows.Forms.Form
+	{
+	}
+}
