@@ -1,0 +1,59 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using FitnessManager;
+
+namespace FitnessManager.Tests
+{
+    /// <summary>
+    /// Points the program at the test database that test.sh creates beside FitnessManager.exe,
+    /// and gives the tests what the program's own start would: parameters and a logged-in
+    /// administrator.
+    /// </summary>
+    static class Baza
+    {
+        static bool loaded;
+
+        public static void Start()
+        {
+            if (loaded) return;
+            clsLocalParameters.Load();
+            Program.Parameters.Load();
+            Program.User.Login("admin", "admin");
+            loaded = true;
+        }
+
+        public static object Sql(string sql, params object[] values)
+        {
+            Start();
+            return new mydb().ExecuteScalar(sql, values);
+        }
+
+        /// <summary>
+        /// Runs the action while every dialog or message box that it opens is closed at once.
+        /// </summary>
+        public static void ZatvoriDijaloge(Action action)
+        {
+            Timer t = new Timer();
+            t.Interval = 100;
+            t.Tick += delegate
+            {
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+                    if (Application.OpenForms[i].Modal) Application.OpenForms[i].Close();
+            };
+            t.Start();
+            try { action(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+
+        public static T Polje<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+        }
+
+        public static object Pozovi(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public | BindingFlags.Static).Invoke(o, args);
+        }
+    }
+}
