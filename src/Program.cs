@@ -66,10 +66,10 @@ namespace FitnessManager
         /// <summary>
         /// True, after showing the message, when the query returns a row.
         /// </summary>
-        public static bool RowExists(string sql, string message)
+        public static bool RowExists(string sql, string message, params object[] values)
         {
             mydb db = new mydb();
-            db.DataReader = db.ExecuteReader(sql);
+            db.DataReader = db.ExecuteReader(sql, values);
             bool exists = db.DataReader.Read();
             db.DataReader.Close();
             if (exists) ShowError(message);

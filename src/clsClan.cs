@@ -130,7 +130,7 @@ namespace FitnessManager
 			// written and the counter is not advanced.
 			if (Mode == "Add" && RowExists()) return false;
 
-			db.ExecuteNonQuery(strSql);
+			db.ExecuteNonQuery(strSql.Replace("'null'", "null"));
 			// The counter is stored only after a successful insert, so a rejected or failed insert
 			// leaves it unchanged and the same number is offered next time.
 			if (Mode == "Add") SaveId();
@@ -169,7 +169,7 @@ namespace FitnessManager
 				Jmbg			= b.DataReader.GetString (1);    
 				Prezime			= b.DataReader.GetString (2);    
 				Ime				= b.DataReader.GetString (3);    
-				Datumrodjenja	= b.DataReader.GetDateTime (4).ToString();    
+				Datumrodjenja	= b.DataReader.IsDBNull(4) ? "" : b.DataReader.GetDateTime (4).ToString();    
 				Mestoid			= b.DataReader.GetString (5);    
 				Ulica			= b.DataReader.GetString (6);    
 				Broj			= b.DataReader.GetString (7);    

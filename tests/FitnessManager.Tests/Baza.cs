@@ -34,12 +34,28 @@ namespace FitnessManager.Tests
         /// </summary>
         public static void ZatvoriDijaloge(Action action)
         {
+            UzDijaloge(delegate (Form f) { f.Close(); }, action);
+        }
+
+        /// <summary>
+        /// Runs the action while every dialog or message box that it opens is answered with OK.
+        /// </summary>
+        public static void PotvrdiDijaloge(Action action)
+        {
+            UzDijaloge(delegate (Form f) { f.DialogResult = DialogResult.OK; }, action);
+        }
+
+        /// <summary>
+        /// Runs the action while odgovor answers each dialog that it opens.
+        /// </summary>
+        public static void UzDijaloge(Action<Form> odgovor, Action action)
+        {
             Timer t = new Timer();
             t.Interval = 100;
             t.Tick += delegate
             {
                 for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
-                    if (Application.OpenForms[i].Modal) Application.OpenForms[i].Close();
+                    if (Application.OpenForms[i].Modal) odgovor(Application.OpenForms[i]);
             };
             t.Start();
             try { action(); }
@@ -49,6 +65,11 @@ namespace FitnessManager.Tests
         public static T Polje<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+        }
+
+        public static void Klik(object o, string name)
+        {
+            Pozovi(o, name, null, EventArgs.Empty);
         }
 
         public static object Pozovi(object o, string name, params object[] args)
