@@ -64,7 +64,11 @@ namespace FitnessManager.Tests
 
         public static T Polje<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(o);
+            }
         }
 
         public static void Klik(object o, string name)
@@ -74,7 +78,11 @@ namespace FitnessManager.Tests
 
         public static object Pozovi(object o, string name, params object[] args)
         {
-            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public | BindingFlags.Static).Invoke(o, args);
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public | BindingFlags.Static);
+                if (m != null) return m.Invoke(o, args);
+            }
         }
     }
 }
