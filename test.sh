@@ -13,7 +13,7 @@ if [ -z "$DISPLAY" ]; then
 fi
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
-MONO_IOMAP=all mono "$runner" "$out/FitnessManager.Tests.dll" -noshadow -noappdomain -parallel none "$@" | tee /tmp/fm-tests.log
+MONO_IOMAP=all timeout 1200 mono "$runner" "$out/FitnessManager.Tests.dll" -noshadow -noappdomain -parallel none "$@" | tee /tmp/fm-tests.log
 rc=${PIPESTATUS[0]}
 grep -o "Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*" /tmp/fm-tests.log | tail -1 |
   awk -F'[:,] *' '{ print $2 - $4 - $6 - $8 " passed, " $4 + $6 " failed, " $8 " skipped" }'

@@ -75,12 +75,12 @@ CREATE TABLE grupe (
 CREATE TABLE operateri (
   userid VARCHAR(30) NOT NULL PRIMARY KEY,
   pwd VARCHAR(30),
-  osobljeid INTEGER DEFAULT 0,
+  osobljeid VARCHAR(10) DEFAULT '0',
   grupa VARCHAR(1)
 );
 
 CREATE TABLE osoblje (
-  id INTEGER NOT NULL PRIMARY KEY,
+  id VARCHAR(10) NOT NULL PRIMARY KEY,
   ime VARCHAR(80),
   grupazaposleniid INTEGER,
   aktivan VARCHAR(1) DEFAULT 'D'
@@ -148,6 +148,6 @@ CREATE TRIGGER obracuni_bi FOR obracuni BEFORE INSERT AS BEGIN IF (NEW.id IS NUL
 CREATE TRIGGER specifikacije_bi FOR specifikacije BEFORE INSERT AS BEGIN IF (NEW.id IS NULL) THEN NEW.id = GEN_ID(gen_specifikacije, 1); END^
 SET TERM ; ^
 
-INSERT INTO operateri VALUES ('admin', 'admin', 0, 'A');
+INSERT INTO operateri VALUES ('admin', 'admin', '0', 'A');
 INSERT INTO brojac VALUES (0);
 COMMIT;

@@ -82,9 +82,9 @@ namespace FitnessManager
             grid.DataSource = db.GetDataTable(sql);
         }
 
-        public static void ShowinGrid(string sql, DataGridView grid, clsDataGridStyle style)
+        public static void ShowinGrid(string sql, DataGridView grid, clsDataGridStyle style, params object[] values)
         {
-            ShowinGrid(sql, grid);
+            grid.DataSource = new mydb().GetDataTable(sql, values);
             for (int i = 0; i < grid.Columns.Count && i < style.colnames.Length; i++)
             {
                 DataGridViewColumn col = grid.Columns[i];

@@ -46,8 +46,7 @@ namespace FitnessManager
         }
         public void Delete(string ID)
         {
-            // Deletes by this.Id; the ID argument is not used.
-            string q = "delete from evidencijarada where id='" + this.Id + "'";
+            string q = "delete from evidencijarada where id='" + Esc(ID) + "'";
             mydb p = new mydb();
             p.ExecuteNonQuery(q);
         }

@@ -17,11 +17,11 @@ namespace FitnessManager
 		{
 			bool rv = false;
 			mydb db = new mydb();
-			db.DataReader = db.ExecuteReader("select id, ime, grupazaposleniid, aktivan from osoblje where id = @p0", int.Parse(ID));
+			db.DataReader = db.ExecuteReader("select id, ime, grupazaposleniid, aktivan from osoblje where id = @p0", ID);
 			if (db.DataReader.Read())
 			{
 				rv = true;
-				Id = db.DataReader.GetInt32(0);
+				Id = Convert.ToInt32(db.DataReader.GetValue(0));
 				Ime = db.DataReader.GetString(1);
 				Grupazaposleniid = db.DataReader.IsDBNull(2) ? 0 : db.DataReader.GetInt32(2);
 				Aktivan = db.DataReader.GetString(3);
@@ -34,19 +34,19 @@ namespace FitnessManager
 		{
 			mydb db = new mydb();
 			if (Program.RowExists("select id from osoblje where ime = @p0 and id <> @p1",
-				Program.rm.GetString("msgErrZaposleniRowExists", Program.culture), Ime, Mode == "Add" ? 0 : Id))
+				Program.rm.GetString("msgErrZaposleniRowExists", Program.culture), Ime, Mode == "Add" ? "" : Id.ToString()))
 				return false;
 			if (Mode == "Add")
 				db.ExecuteNonQuery("insert into osoblje (ime, grupazaposleniid, aktivan) values (@p0, @p1, @p2)", Ime, Grupazaposleniid, Aktivan);
 			else
-				db.ExecuteNonQuery("update osoblje set ime = @p0, grupazaposleniid = @p1, aktivan = @p2 where id = @p3", Ime, Grupazaposleniid, Aktivan, Id);
+				db.ExecuteNonQuery("update osoblje set ime = @p0, grupazaposleniid = @p1, aktivan = @p2 where id = @p3", Ime, Grupazaposleniid, Aktivan, Id.ToString());
 			return true;
 		}
 
 		public void Delete(string ID)
 		{
 			mydb db = new mydb();
-			db.ExecuteNonQuery("delete from osoblje where id = @p0", int.Parse(ID));
+			db.ExecuteNonQuery("delete from osoblje where id = @p0", ID);
 		}
 	}
 }

@@ -185,6 +185,24 @@ namespace FitnessManager
 				Datum.Day, Datum.Month);
 		}
 
+		/// <summary>
+		/// The salary run: each employee's hours in its period, at the hourly rate of the group
+		/// of each record.
+		/// </summary>
+		public void rptObracunPlata(string Id){
+			mydb db = new mydb();
+			db.DataReader = db.ExecuteReader("select datumod, datumdo from obracuni where id = @p0", int.Parse(Id));
+			db.DataReader.Read();
+			DateTime od = db.DataReader.GetDateTime(0), @do = db.DataReader.GetDateTime(1);
+			db.DataReader.Close();
+			Prikazi("rPNaslov", Period("rPPodnaslov", od.ToShortDateString(), @do.ToShortDateString()),
+				"select z.ime, g.naziv, round(sum(e.minuti) / 60e0, 2), g.cenasata, round(sum(e.minuti) * g.cenasata / 60e0, 2) " +
+				"from evidencijarada e join osoblje z on z.id = e.userid left join grupezaposlenih g on g.id = e.grupazaposleniid " +
+				"where e.datum between @p0 and @p1 group by z.ime, g.naziv, g.cenasata order by z.ime, g.naziv",
+				new string[] { "rPIme", "rPNaziv", "rPBrojsati", "rPCenasata", "rPIznos" }, 4,
+				od, @do);
+		}
+
 		private void btnZatvori_Click(object sender, System.EventArgs e){
 			this.Close();
 		}
