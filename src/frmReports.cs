@@ -69,9 +69,9 @@ namespace FitnessManager
 
 		/// <summary>
 		/// Fills the report with the rows of the query under the captions of kolone; the column
-		/// zbir (when not -1) is summed into the total.
+		/// zbir (when not -1) is summed into the total, which it returns.
 		/// </summary>
-		private DataTable Prikazi(string naslov, string podnaslov, string sql, string[] kolone, int zbir, params object[] values){
+		private decimal Prikazi(string naslov, string podnaslov, string sql, string[] kolone, int zbir, params object[] values){
 			this.Text = lblNaslov.Text = Tekst(naslov);
 			lblPodnaslov.Text = podnaslov;
 			DataTable dt = new mydb().GetDataTable(sql, values);
@@ -79,13 +79,13 @@ namespace FitnessManager
 				dt.Columns[i].ColumnName = Tekst(kolone[i]);
 			dg.DataSource = dt;
 			lblUkupno.Text = "";
+			decimal ukupno = 0;
 			if (zbir >= 0){
-				decimal ukupno = 0;
 				foreach (DataRow r in dt.Rows)
 					if (r[zbir] != DBNull.Value) ukupno += Convert.ToDecimal(r[zbir]);
 				lblUkupno.Text = Tekst("rUkupno") + ": " + ukupno.ToString("#0.00");
 			}
-			return dt;
+			return ukupno;
 		}
 
 		public void rptPazar(string Datum1, string Datum2){
@@ -201,6 +201,25 @@ namespace FitnessManager
 				"where e.datum between @p0 and @p1 group by z.ime, g.naziv, g.cenasata order by z.ime, g.naziv",
 				new string[] { "rPIme", "rPNaziv", "rPBrojsati", "rPCenasata", "rPIznos" }, 4,
 				od, @do);
+		}
+
+		/// <summary>
+		/// The specification of invoice Br: the packages invoiced with it, their total and the tax
+		/// at the rate of the options.
+		/// </summary>
+		public void rptSpecifikacija(string Br){
+			mydb db = new mydb();
+			db.DataReader = db.ExecuteReader("select datumod, datumdo from specifikacije where id = @p0", int.Parse(Br));
+			db.DataReader.Read();
+			string period = db.DataReader.GetDateTime(0).ToShortDateString() + " - " + db.DataReader.GetDateTime(1).ToShortDateString();
+			db.DataReader.Close();
+			decimal ukupno = Prikazi("rSpecNaslov", Tekst("rSpecPodnaslov") + " " + Br + ": " + period,
+				"select c.id, c.prezime, c.ime, p.naziv, u.brojdolazaka, u.iznos from uplate u left join clanovi c on c.id = u.korisnikid " +
+				"left join programi p on p.id = u.programid where u.brojfakture = @p0 order by c.prezime, c.ime",
+				new string[] { "rSpecId", "rSpecPrezime", "rSpecIme", "rSpecProgram", "rSpecBrojDolazaka", "rSpecIznos" }, 5,
+				int.Parse(Br));
+			decimal stopa = decimal.Parse(Program.Parameters.PoreskaStopa);
+			lblUkupno.Text += "\r\n" + Tekst("rPorez") + " (" + stopa + " %): " + (ukupno * stopa / 100).ToString("#0.00");
 		}
 
 		private void btnZatvori_Click(object sender, System.EventArgs e){
