@@ -1,7 +1,8 @@
 #!/bin/bash
 # Installs and starts what FitnessManager needs on Debian (Mono, Xvfb, the Firebird 3 server),
 # then points the program in folder $1 at a database in $1/data, created from db/schema.sql
-# when there is none (always anew with --fresh as $2). The login is written to $1/fitnes.ini.
+# when there is none (always anew with --fresh as $2). The login is written to $1/fitnes.ini
+# when it has none yet, so that the settings that Options saves there stay.
 set -e
 dir=$(cd "$1" && pwd)
 root=$(cd "$(dirname "$0")/.." && pwd)
@@ -27,6 +28,7 @@ if [ ! -f "$db" ]; then
   { echo "CREATE DATABASE 'localhost:$db' USER '$ISC_USER' PASSWORD '$ISC_PASSWORD' DEFAULT CHARACTER SET UTF8;"
     cat "$root/db/schema.sql"; } | isql-fb -q -b >/dev/null
 fi
+[ -f "$dir/fitnes.ini" ] && [ "$2" != "--fresh" ] && exit 0
 cat > "$dir/fitnes.ini" <<INI
 [local]
 NetworkMode=server

@@ -99,6 +99,7 @@ namespace FitnessManager
             db.DataReader = db.ExecuteReader(sql);
             if (db.DataReader.Read())
                 retVal = false;
+            db.DataReader.Close();
             return retVal;
         }
 
@@ -126,6 +127,7 @@ namespace FitnessManager
             Storno = db.DataReader.GetString(15);
             Tipgrupe = db.DataReader.GetValue(16).ToString();
             Naziv = db.DataReader.GetValue(18).ToString();
+            db.DataReader.Close();
         }
 
         public void NovaUplata(clsProgrami P, clsClan C, DateTime datum)
@@ -153,6 +155,7 @@ namespace FitnessManager
             db.DataReader = db.ExecuteReader(sql);
             db.DataReader.Read();
             int Result = db.DataReader.GetInt16(0);
+            db.DataReader.Close();
             return Result;
         }
 

@@ -35,6 +35,7 @@ namespace FitnessManager
             } else {
                 blnReturn = false;
             }
+            objDB.DataReader.Close();
 
             return blnReturn;
         }

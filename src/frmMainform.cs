@@ -1491,6 +1491,8 @@ namespace FitnessManager
                 string serviceName = "FirebirdGuardianDefaultInstance";
                 if (StopService(serviceName))
                 {
+                    // The pooled connections are closed, so the server lets go of the file.
+                    FbConnection.ClearAllPools();
                     // The third argument overwrites the live database with the backup copy. Both
                     // paths are plain string joins, so DbPath and BackupPath must end with a path
                     // separator.
