@@ -38,6 +38,18 @@ namespace FitnessManager
       f.Controls.Add(txb);
     }
 
+    /// <summary>
+    /// A control of one line's height at x, y on parent.
+    /// </summary>
+    static public T AddControl<T>(Control parent, int x, int y, int width) where T : Control, new()
+    {
+      T c = new T();
+      c.Location = new Point(x, y);
+      c.Size = new Size(width, 20);
+      parent.Controls.Add(c);
+      return c;
+    }
+
     static public void AddComboBox(Form f, int x, int y, string labela, string name)
     {
       // Only the dropdown is added here; labela gets no label.

@@ -15,35 +15,26 @@ namespace FitnessManager
 		private System.Windows.Forms.NumericUpDown nudDan, nudMesec, nudGodina;
 		private System.Windows.Forms.Button btnTrazi, btnOk, btnOdustani;
 
-		private static T Novi<T>(Control parent, int x, int y, int w) where T : Control, new()
-		{
-			T c = new T();
-			c.Location = new System.Drawing.Point(x, y);
-			c.Size = new System.Drawing.Size(w, 20);
-			parent.Controls.Add(c);
-			return c;
-		}
-
 		private void InitializeComponent() {
 			this.SuspendLayout();
-			this.lblFajl = Novi<Label>(this, 15, 18, 130);
-			this.tbFajl = Novi<TextBox>(this, 150, 15, 220);
-			this.btnTrazi = Novi<Button>(this, 375, 13, 30);
+			this.lblFajl = clsForms.AddControl<Label>(this, 15, 18, 130);
+			this.tbFajl = clsForms.AddControl<TextBox>(this, 150, 15, 220);
+			this.btnTrazi = clsForms.AddControl<Button>(this, 375, 13, 30);
 			this.btnTrazi.Text = "...";
-			this.lblSeparator = Novi<Label>(this, 15, 48, 130);
-			this.tbSeparator = Novi<TextBox>(this, 150, 45, 40);
+			this.lblSeparator = clsForms.AddControl<Label>(this, 15, 48, 130);
+			this.tbSeparator = clsForms.AddControl<TextBox>(this, 150, 45, 40);
 			this.tbSeparator.Text = ".";
-			this.lblDan = Novi<Label>(this, 15, 78, 130);
-			this.nudDan = Novi<NumericUpDown>(this, 150, 75, 50);
-			this.lblMesec = Novi<Label>(this, 15, 108, 130);
-			this.nudMesec = Novi<NumericUpDown>(this, 150, 105, 50);
+			this.lblDan = clsForms.AddControl<Label>(this, 15, 78, 130);
+			this.nudDan = clsForms.AddControl<NumericUpDown>(this, 150, 75, 50);
+			this.lblMesec = clsForms.AddControl<Label>(this, 15, 108, 130);
+			this.nudMesec = clsForms.AddControl<NumericUpDown>(this, 150, 105, 50);
 			this.nudMesec.Value = 1;
-			this.lblGodina = Novi<Label>(this, 15, 138, 130);
-			this.nudGodina = Novi<NumericUpDown>(this, 150, 135, 50);
+			this.lblGodina = clsForms.AddControl<Label>(this, 15, 138, 130);
+			this.nudGodina = clsForms.AddControl<NumericUpDown>(this, 150, 135, 50);
 			this.nudGodina.Value = 2;
 			this.nudDan.Maximum = this.nudMesec.Maximum = this.nudGodina.Maximum = 2;
-			this.btnOk = Novi<Button>(this, 210, 175, 95);
-			this.btnOdustani = Novi<Button>(this, 310, 175, 95);
+			this.btnOk = clsForms.AddControl<Button>(this, 210, 175, 95);
+			this.btnOdustani = clsForms.AddControl<Button>(this, 310, 175, 95);
 			this.btnOk.Height = this.btnOdustani.Height = 25;
 			this.btnOdustani.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.btnTrazi.Click += new System.EventHandler(this.btnTrazi_Click);

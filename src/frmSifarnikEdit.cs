@@ -50,10 +50,7 @@ namespace FitnessManager
 
 		public ComboBox Izbor(string labela, string name, object vrednost, string sql, params ComboBoxItem[] stavke)
 		{
-			Label lab = new Label();
-			lab.Text = labela;
-			lab.Location = new Point(50, y);
-			this.Controls.Add(lab);
+			clsForms.AddControl<Label>(this, 50, y, 100).Text = labela;
 			clsForms.AddComboBox(this, 0, y, labela, name);
 			ComboBox cb = (ComboBox)this.Controls[name];
 			cb.Width = 200;
