@@ -24,7 +24,7 @@ namespace FitnessManager
 
 		public DateTime Datum = DateTime.Today;
 		public clsClan C = new clsClan();
-		public clsUplate U = new clsUplate();
+		private clsUplate U = new clsUplate();
 
 		private void InitializeComponent() {
 			this.SuspendLayout();

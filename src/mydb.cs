@@ -13,7 +13,7 @@ namespace FitnessManager
         public FbDataReader DataReader;
         public object Scalar;
 
-        public static string ConnectionString()
+        private static string ConnectionString()
         {
             FbConnectionStringBuilder cs = new FbConnectionStringBuilder();
             cs.DataSource = Program.ServerPath;
