@@ -176,6 +176,9 @@ namespace FitnessManager
 			tbJMBG.Text = C.Jmbg;
 			tbPrezime.Text = C.Prezime;
 			tbIme.Text = C.Ime;
+			tbUlica.Text = C.Ulica;
+			tbBroj.Text = C.Broj;
+			tbTelefon.Text = C.Telefon;
 			dtpDatumRodjenja.Checked = C.Datumrodjenja != "";
 			if (C.Datumrodjenja != "") dtpDatumRodjenja.Value = DateTime.Parse(C.Datumrodjenja);
 			cmbMesto.SelectedValue = C.Mestoid;
@@ -189,6 +192,9 @@ namespace FitnessManager
 			C.Jmbg = tbJMBG.Text;
 			C.Prezime = tbPrezime.Text;
 			C.Ime = tbIme.Text;
+			C.Ulica = tbUlica.Text;
+			C.Broj = tbBroj.Text;
+			C.Telefon = tbTelefon.Text;
 			C.Datumrodjenja = dtpDatumRodjenja.Checked ? dtpDatumRodjenja.Value.ToShortDateString() : "";
 			C.Mestoid = cmbMesto.SelectedValue == null ? "" : cmbMesto.SelectedValue.ToString();
 			C.Grupaid = cmbGrupa.SelectedValue == null ? 0 : Convert.ToInt32(cmbGrupa.SelectedValue);

@@ -65,15 +65,22 @@ namespace FitnessManager.Tests
         [Fact]
         public void FindEditAndDeleteAMember()
         {
-            Baza.Sql("insert into clanovi (id, prezime, ime) values ('5', 'Peric', 'Pera')");
+            Baza.Sql("insert into clanovi (id, prezime, ime, telefon) values ('5', 'Peric', 'Pera', '0601111111')");
             using (frmClanovi f = Otvori(""))
             {
                 Polje(f, "tbID").Text = "5";
                 Baza.Klik(f, "btnTrazi_Click");
                 Assert.Equal("Peric", Polje(f, "tbPrezime").Text);
+                Assert.Equal("0601111111", Polje(f, "tbTelefon").Text);
                 Polje(f, "tbIme").Text = "Petar";
+                Polje(f, "tbTelefon").Text = "0609999999";
                 Baza.Klik(f, "btnSnimi_Click");
                 Assert.Equal("Petar", Baza.Sql("select ime from clanovi where id = '5'"));
+                Assert.Equal("0609999999", Baza.Sql("select telefon from clanovi where id = '5'"));
+                Polje(f, "tbTelefon").Text = "";
+                Polje(f, "tbID").Text = "5";
+                Baza.Klik(f, "btnTrazi_Click");
+                Assert.Equal("0609999999", Polje(f, "tbTelefon").Text);
                 Baza.PotvrdiDijaloge(() => Baza.Klik(f, "btnDeleteClana_Click"));
             }
             Assert.Equal(0, Convert.ToInt32(Baza.Sql("select count(*) from clanovi")));
