@@ -39,7 +39,11 @@ namespace FitnessManager
         {
             IniRW ini = Ini();
             ini.IniWriteValue("local", "NetworkMode", Program.NetworkMode);
-            if (Program.NetworkMode == "client") ini.IniWriteValue("local", "ServerPath", Program.ServerPath);
+            if (Program.NetworkMode == "client")
+            {
+                ini.IniWriteValue("local", "ServerPath", Program.ServerPath);
+                Program.RemoteServerPath = Program.ServerPath;
+            }
             ini.IniWriteValue("local", "ImagesPath", Program.ImagesPath);
             ini.IniWriteValue("local", "DbPath", Program.DbPath);
             ini.IniWriteValue("local", "DbName", Program.DbName);
