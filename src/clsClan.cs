@@ -156,8 +156,8 @@ namespace FitnessManager
 		{
 			bool rv = false;
 			string s;
-			// Left joins keep members without a town or group, but those rows return nulls at
-			// indexes 14 and 15.
+			// Left joins keep members without a town or group; those rows return nulls at indexes
+			// 14 and 15, which are read as empty names.
 			s = "select c.*,m.naziv as mesto,g.naziv as grupa from clanovi c left join mesta m on c.mestoid=m.id left join grupe g on c.grupaid=g.id where c.id='"+Sql(ID.Trim())+"'";
 
 			mydb b = new mydb();
@@ -177,11 +177,11 @@ namespace FitnessManager
 				// Column 10 is skipped here to match the empty value written on insert; indexes 14
 				// and 15 are the joined mesto and grupa names.
 				Grupaid			= b.DataReader.GetInt16(9);
-				Uplataid		= b.DataReader.GetInt16(11);
+				Uplataid		= b.DataReader.GetInt32(11);
 				Pol				= b.DataReader.GetString (12);    
 				Zelitrenera		= b.DataReader.GetString (13);    
-				Mesto			= b.DataReader.GetString (14);    
-				Grupa			= b.DataReader.GetString (15);    
+				Mesto			= b.DataReader.IsDBNull(14) ? "" : b.DataReader.GetString (14);    
+				Grupa			= b.DataReader.IsDBNull(15) ? "" : b.DataReader.GetString (15);    
 				G.Find(Grupaid.ToString());
 			}
 			b.DataReader.Close();

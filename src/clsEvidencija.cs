@@ -64,7 +64,7 @@ namespace FitnessManager
                 f = true;
                 // Columns are read by position, so the table's column order must match these
                 // indexes.
-                this.Id = p.DataReader.GetInt16(0);
+                this.Id = p.DataReader.GetInt32(0);
                  this.Datum= p.DataReader.GetString(1);
                  this.Userid= p.DataReader.GetString(2);
                  this.Vremeod= p.DataReader.GetString(3);

@@ -64,6 +64,7 @@ namespace FitnessManager
             Storno = "";
             Tipgrupe = "";
             Naziv = "";
+            Brojfakture = 0;
         }
 
         public static string DeaktivirajUplate()
@@ -109,7 +110,7 @@ namespace FitnessManager
             mydb db = new mydb();
             db.DataReader = db.ExecuteReader(sql);
             db.DataReader.Read();
-            this.Id = db.DataReader.GetInt16(0);
+            this.Id = db.DataReader.GetInt32(0);
             Datumod = db.DataReader.GetDateTime(1).ToShortDateString();
             Datumdo = db.DataReader.GetDateTime(2).ToShortDateString();            
             Korisnikid = db.DataReader.GetValue(3).ToString();
@@ -126,6 +127,7 @@ namespace FitnessManager
             Stanjeuplate = db.DataReader.GetString(14);
             Storno = db.DataReader.GetString(15);
             Tipgrupe = db.DataReader.GetValue(16).ToString();
+            Brojfakture = db.DataReader.GetInt32(17);
             Naziv = db.DataReader.GetValue(18).ToString();
             db.DataReader.Close();
         }
@@ -154,7 +156,7 @@ namespace FitnessManager
             mydb db = new mydb();
             db.DataReader = db.ExecuteReader(sql);
             db.DataReader.Read();
-            int Result = db.DataReader.GetInt16(0);
+            int Result = db.DataReader.GetInt32(0);
             db.DataReader.Close();
             return Result;
         }

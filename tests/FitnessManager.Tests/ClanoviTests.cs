@@ -107,6 +107,30 @@ namespace FitnessManager.Tests
         }
 
         [Fact]
+        public void APackagePastId32767IsSoldAndAnArrivalKeepsItsInvoiceNumber()
+        {
+            Baza.Sql("alter sequence gen_uplate restart with 40000");
+            Baza.Sql("insert into programi (naziv, brojmeseci, brojtreninga, cena) values ('Teretana', 1, 12, 3000)");
+            Baza.Sql("insert into clanovi (id, prezime) values ('10', 'Zoric')");
+            try
+            {
+                using (frmClanovi f = Otvori("10"))
+                    Baza.ZatvoriDijaloge(() => Baza.Klik(f, "btnNoviPaket_Click"));
+            }
+            finally
+            {
+                // Every test deletes the payments before it adds its own.
+                Baza.Sql("alter sequence gen_uplate restart with 0");
+            }
+            Assert.Equal(40001, Baza.Sql("select uplataid from clanovi where id = '10'"));
+            Baza.Sql("update uplate set brojfakture = 5");
+            using (frmClanovi f = Otvori("10"))
+                Baza.ZatvoriDijaloge(() => Baza.Klik(f, "btnEvidentiranDolazak_Click"));
+            Assert.Equal(1, Baza.Sql("select brojdolazaka from uplate"));
+            Assert.Equal(5, Baza.Sql("select brojfakture from uplate"));
+        }
+
+        [Fact]
         public void AVisitIsDeletedFromTheMembersPackages()
         {
             Baza.Sql("insert into clanovi (id, prezime) values ('9', 'Simic')");
