@@ -975,6 +975,7 @@ namespace FitnessManager
             else
             {
                 Application.Exit();
+                return;
             }
 			InitForm();
             ShowDolasci();
@@ -1496,8 +1497,15 @@ namespace FitnessManager
                     // The third argument overwrites the live database with the backup copy. Both
                     // paths are plain string joins, so DbPath and BackupPath must end with a path
                     // separator.
-                    System.IO.File.Copy(Program.Parameters.BackupPath + Program.DbName, Program.DbPath + Program.DbName, true);
-                    StartService(serviceName);
+                    // The service is started again even when the copy fails.
+                    try
+                    {
+                        System.IO.File.Copy(Program.Parameters.BackupPath + Program.DbName, Program.DbPath + Program.DbName, true);
+                    }
+                    finally
+                    {
+                        StartService(serviceName);
+                    }
                     Program.ShowInfo("Database restored from Backup");
                 }
             }

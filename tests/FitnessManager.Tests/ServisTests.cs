@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.ServiceProcess;
 using System.Windows.Forms;
 using FitnessManager;
 using Xunit;
@@ -62,7 +63,13 @@ namespace FitnessManager.Tests
                 Assert.True(File.Exists(Program.Parameters.BackupPath + Program.DbName));
                 Baza.Sql("insert into clanovi (id, prezime) values ('77', 'Posle')");
                 Baza.PotvrdiDijaloge(() => Baza.Pozovi(m, "RestoreDatabase"));
+                // A copy that fails still starts the database service again.
+                string dbPath = Program.DbPath;
+                Program.DbPath = Path.GetTempPath() + "nema" + Path.DirectorySeparatorChar;
+                try { Baza.PotvrdiDijaloge(() => Baza.Pozovi(m, "RestoreDatabase")); }
+                finally { Program.DbPath = dbPath; }
             }
+            Assert.Equal(ServiceControllerStatus.Running, new ServiceController("FirebirdGuardianDefaultInstance").Status);
             Assert.Equal(0, Convert.ToInt32(Baza.Sql("select count(*) from clanovi where id = '77'")));
         }
 
