@@ -27,9 +27,8 @@ namespace FitnessManager
         }
         public void valIsTime(ErrorProvider e, Control c)
         {
-            // IsMatch succeeds if any part of the text matches, because the pattern has no
-            // anchors. Hours run 00–23 and minutes 00–59.
-            Regex rTime = new Regex("([0-1][0-9]|2[0-3]):[0-5][0-9]");
+            // The whole text must be the time. Hours run 00–23 and minutes 00–59.
+            Regex rTime = new Regex("^([0-1][0-9]|2[0-3]):[0-5][0-9]$");
             if (!rTime.IsMatch(c.Text))
             {
                 string sValidationMessage = Program.rm.GetString("lVallErrCorrectTime", Program.culture);
@@ -43,8 +42,8 @@ namespace FitnessManager
         }
         public void valIsJMBG(ErrorProvider e, Control c)
         {
-            // Without anchors, any run of 13 digits anywhere in the text passes.
-            Regex rJMBG = new Regex("[0-9]{13}");
+            // The whole text must be 13 digits.
+            Regex rJMBG = new Regex("^[0-9]{13}$");
             if (!rJMBG.IsMatch(c.Text))
             {
                 string sValidationMessage = Program.rm.GetString("lVallErrPersonalNumber", Program.culture);

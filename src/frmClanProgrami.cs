@@ -185,6 +185,7 @@ namespace FitnessManager
                     clsUplate kl = new clsUplate();
                     kl.Delete(id);
                     ShowProgrami();
+                    ColorExpired();
                     // Cleared after the reload, so the deleted package's id is not handed back to
                     // the caller.
                     Iduplate = "";

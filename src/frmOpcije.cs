@@ -313,6 +313,7 @@ namespace FitnessManager
             string hostaddress = Program.GetHostAddress();
             frmServerName.ServerPath = hostaddress;
             frmServerName.ShowDialog();
+            frmServerName.Dispose();
         }
 
         private void btnSetServerAddress_Click(object sender, EventArgs e)
@@ -337,6 +338,7 @@ namespace FitnessManager
             {
                 RemoteServerPath = frmServerName.ServerPath;
             }
+            frmServerName.Dispose();
         }
 
         private void btnSetLogoPath_Click(object sender, EventArgs e)
