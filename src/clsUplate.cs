@@ -1,6 +1,5 @@
 namespace FitnessManager
 {
-    using FitnessManager;
     using FirebirdSql.Data.FirebirdClient;
     using System;
     using System.Text;
@@ -34,13 +33,13 @@ namespace FitnessManager
 
         public void Add()
         {
-            object sql  = "insert into uplate values (null,'" + Esc(Fb.DatumSql(Datumod)) + "','" + Esc(Fb.DatumSql(Datumdo)) + "','" + Esc(Korisnikid) + "','" +
+            string sql = "insert into uplate values (null,'" + Esc(Fb.DatumSql(Datumod)) + "','" + Esc(Fb.DatumSql(Datumdo)) + "','" + Esc(Korisnikid) + "','" +
                             Grupaid + "','" + Esc(Varijanta) + "','" +Programid + "','" + Esc(Vremenskajedinica) + "','" +
                             Vreme.ToString() + "','" + Brojtreninga + "','" + Brojdolazaka +
                             "','" + Esc(Fb.DatumSql(Datumuplate)) + "','" + Fb.ToDecimal(Iznos) + "','" + Esc(Status) + "','" + Esc(Stanjeuplate) + "','" + Esc(Storno) + "','" + Esc(Tipgrupe) + "','" +
                             Brojfakture + "')";
             mydb db = new mydb();
-            db.ExecuteNonQuery(sql.ToString());
+            db.ExecuteNonQuery(sql);
             Id = PoslednjaUplata();
         }
 

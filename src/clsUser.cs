@@ -22,7 +22,7 @@ namespace FitnessManager
             strSql = "select * from operateri where userid='" + EscapeSql(Userid) + "' and pwd='" + EscapeSql(Password) + "'";
 
             objDB = new mydb();
-            objDB.DataReader = (FirebirdSql.Data.FirebirdClient.FbDataReader)objDB.ExecuteReader(strSql);
+            objDB.DataReader = objDB.ExecuteReader(strSql);
             if (objDB.DataReader.Read()) {
                 
                 this.Userid = Userid;
