@@ -85,8 +85,7 @@ namespace FitnessManager
            int minuti_do = int.Parse(this.Vremedo.Substring(3, 2));
            // Example: 08:30 to 17:15 gives (17-8)*60 + (15-30) = 525. An end time earlier than the
            // start, as across midnight, gives a negative result.
-           int minut = (sati_do - sati) * 60 + (minuti_do - minuti);
-           this.Minuti = minut;
+           this.Minuti = (sati_do - sati) * 60 + (minuti_do - minuti);
         }
     }
 }

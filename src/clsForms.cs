@@ -10,10 +10,9 @@ namespace FitnessManager
     static public void FillCombo(ComboBox cb, string sql)
     {
       mydb z = new mydb( );
-      DataTable dt = new DataTable();
       // The query must return columns named "id" and "naziv", because ValueMember and
       // DisplayMember bind to them.
-      dt = z.GetDataTable( sql );
+      DataTable dt = z.GetDataTable( sql );
       cb.DataSource = dt;
       cb.ValueMember = "id";
       cb.DisplayMember = "naziv";

@@ -364,19 +364,17 @@ namespace FitnessManager
         private void ChangeLogo(string path1)
         {
             string path2 = Application.StartupPath + "\\Logo\\Logo.jpg";
-            string path3 = path2;
             try
             {
                 // The chosen file is copied byte for byte over Logo.jpg, whatever its format,
                 // because the filter also allows all files. If the copy fails, the old logo stays.
-                System.IO.File.Copy(path1, path3, true);
+                System.IO.File.Copy(path1, path2, true);
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Image copy failed!",
                            MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return;
         }
     }
 }
