@@ -13,22 +13,22 @@ namespace FitnessManager {
         public int month;
         public int year;
 
-        StreamReader sw;
+        StreamReader sr;
 
         List<int> SourceColumns = new List<int>();
 
         public int counter = 0;
 
         public void OpenFile() {
-            sw = new StreamReader(FilePath);
+            sr = new StreamReader(FilePath);
         }
 
         public void CloseFile() {
-            sw.Close();
+            sr.Close();
         }
 
         public bool ReadLine() {
-            string s = sw.ReadLine();
+            string s = sr.ReadLine();
             if (s != null) {
                 fields = s.Split(';');
                 return true;

@@ -52,10 +52,10 @@ namespace FitnessManager
     static public void AddComboBox(Form f, int x, int y, string labela, string name)
     {
       // Only the dropdown is added here; labela gets no label.
-      ComboBox txb = new ComboBox();
-      txb.Name = name;
-      txb.Location = new Point(150, y);
-      f.Controls.Add(txb);
+      ComboBox cmb = new ComboBox();
+      cmb.Name = name;
+      cmb.Location = new Point(150, y);
+      f.Controls.Add(cmb);
     }
 
   }

@@ -1526,9 +1526,9 @@ namespace FitnessManager
             {
                 // Stop and Start wait at most two seconds for the target state. After that,
                 // WaitForStatus throws a timeout, which the catch turns into false.
-                TimeSpan TimeString = System.TimeSpan.FromMilliseconds(2000);
+                TimeSpan Timeout = System.TimeSpan.FromMilliseconds(2000);
                 Service.Start();
-                Service.WaitForStatus(ServiceControllerStatus.Running, TimeString);
+                Service.WaitForStatus(ServiceControllerStatus.Running, Timeout);
                 return true;
             }
             catch (Exception e)
@@ -1544,9 +1544,9 @@ namespace FitnessManager
             ServiceController Service = new ServiceController(serviceName);
             try
             {
-                TimeSpan TimeString = System.TimeSpan.FromMilliseconds(2000);
+                TimeSpan Timeout = System.TimeSpan.FromMilliseconds(2000);
                 Service.Stop();
-                Service.WaitForStatus(ServiceControllerStatus.Stopped, TimeString);
+                Service.WaitForStatus(ServiceControllerStatus.Stopped, Timeout);
                 return true;
             }
             catch (Exception e)
@@ -1740,8 +1740,8 @@ namespace FitnessManager
                     return;
                 // Column 0 is ClanID from the ShowDolasci select. The value opens that member in
                 // the member form, so the select must keep ClanID first.
-                string session = dg.SelectedRows[0].Cells[0].Value.ToString();
-                ShowClanovi(session);
+                string clanid = dg.SelectedRows[0].Cells[0].Value.ToString();
+                ShowClanovi(clanid);
                 // The grid is refreshed after the member form closes, since arrivals for the day
                 // may have changed there.
                 ShowDolasci();  
