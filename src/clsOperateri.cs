@@ -33,7 +33,7 @@ namespace FitnessManager
 						"userid='" + Esc(UserId) + "'," +
 						"pwd='" + Esc(Pwd) + "'," +
 						"grupa='" + Esc(Grupa) + "' where " + 
-						"userid='" + Esc(UserId.ToString()) +
+						"userid='" + Esc(UserId) +
 						"'"; 
 
 			if ((Mode == "Add") && RowExists()) //dup row not allowed
